@@ -15,6 +15,7 @@ namespace Mono.WebKit
 	public class WebBrowser : IWebBrowser, INavigation
 	{
 		SynchronizationContext ui;
+		int navigations;
 
 		public bool Load(IntPtr handle, int width, int height)
 		{
@@ -23,12 +24,16 @@ namespace Mono.WebKit
 		}
 
 		/// <summary>
-		/// Fetches the page now and, as a browser does, reports its loading later, on the UI thread.
+		/// Fetches the page now and, as a browser does, reports its loading later, on the UI thread, unless
+		/// another navigation has begun since.
 		/// </summary>
 		public void Go(string url)
 		{
 			string html = new WebClient().DownloadString(url);
+			int navigation = ++navigations;
 			ui.Post(delegate {
+				if (navigation != navigations)
+					return;
 				Document = new Page(url, html);
 				LoadStarted?.Invoke(this, new LoadStartedEventArgs(url, ""));
 				LoadCommited?.Invoke(this, new LoadCommitedEventArgs(url));
