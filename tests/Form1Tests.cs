@@ -98,7 +98,8 @@ namespace Liquidlist
 		[Fact]
 		public void Linkliste_fuellt_die_Liste_mit_den_Spendenlinks()
 		{
-			Assert.Equal(new[] { "BERLIN", "Kalle", "Hotte", "Uschi", "HAMBURG", "Hein", null },
+			// The link without text, a picture, is kept as a row without a name, and the list goes on after it.
+			Assert.Equal(new[] { "BERLIN", "Kalle", "Hotte", "Uschi", "HAMBURG", null, "Hein", null },
 				Liste.Rows.Cast<DataGridViewRow>().Select(zeile => zeile.Cells[0].Value));
 			Assert.Equal(Berlin + "change_please/2/", Liste[1, 2].Value);
 			Assert.Equal(Sammlung, Liste[1, 4].Value);
@@ -109,7 +110,7 @@ namespace Liquidlist
 		[Fact]
 		public void Klick_auf_eine_Zeile_oeffnet_ihre_Adresse_die_leere_Zeile_nichts()
 		{
-			Klicke(6);
+			Klicke(7);
 			Assert.False(Browser.IsBusy);
 			Klicke(1);
 			Warte_auf(Berlin + "change_please/1/");

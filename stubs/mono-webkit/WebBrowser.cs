@@ -172,6 +172,9 @@ namespace Mono.WebKit
 			OuterHTML = markup.Value;
 			InnerHTML = markup.Groups[1].Value;
 			InnerText = WebUtility.HtmlDecode(Regex.Replace(InnerHTML, "<[^>]*>", ""));
+			// As the browser gives it, an element without text has none.
+			if (InnerText == "")
+				InnerText = null;
 		}
 
 		public string InnerText { get; set; }
