@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic;
 using System.Runtime.CompilerServices;
 
@@ -40,8 +39,8 @@ namespace Liquidlist
 			link.Text = url;
 			// Centres the button; with a browser width of 893 the left edge is (893 - 250) / 2 =
 			// 321.5, rounded to 322.
-			link.Left = ((int )Math.Round (Conversions.ToDouble ((((Form1)Application.OpenForms["Form1"]).WebBrowser1.Width - link.Width) / 2.0)));
-			link.Top = ((int )Math.Round (Conversions.ToDouble ((((Form1)Application.OpenForms["Form1"]).WebBrowser1.Height - link.Height) / 2.0)));
+			link.Left = (int)Math.Round((((Form1)Application.OpenForms["Form1"]).WebBrowser1.Width - link.Width) / 2.0);
+			link.Top = (int)Math.Round((((Form1)Application.OpenForms["Form1"]).WebBrowser1.Height - link.Height) / 2.0);
 			link.Name = "Ich bin ein Link";
 			link.BackColor = Color.White;
 			link.Parent = ((Form1)Application.OpenForms["Form1"]).WebBrowser1;
